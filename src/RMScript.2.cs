@@ -80,6 +80,67 @@ public int UtilsCT_ModifyUnitTrainTime(int nPlayerID, List<string> UnitList, flo
 }
 
 //***********************************************************************
+public int UtilsCT_ModifyUnitDPS(int nPlayerID, List<string> UnitList, float nVsBuilding, float nVsInfantry, float nVsArcher, float nVsCavalry, bool bIsMelee)
+{
+	int nID = CreateTrigger("UtilsCT_UNITDPS_" + m_CurrentCTTriggerIndex, true, true);
+
+		foreach (string u in UnitList) 
+		{
+			if (bIsMelee)
+			{
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.HandBonusVsBuilding, nVsBuilding);
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.HandBonusVsAbstractInfantry, nVsInfantry);
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.HandBonusVsAbstractArcher, nVsArcher);
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.HandBonusVsAbstractCavalry, nVsCavalry);
+			}
+			else
+			{
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.RangedBonusVsBuilding, nVsBuilding);
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.RangedBonusVsAbstractInfantry, nVsInfantry);
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.RangedBonusVsAbstractArcher, nVsArcher);
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.RangedBonusVsAbstractCavalry, nVsCavalry);
+			}
+		}
+	m_CurrentCTTriggerIndex++;
+	return nID;
+}
+
+public int UtilsCT_ModifyUnitRangedDPS(int nPlayerID, string strUnitType, float nVsBuilding, float nVsInfantry, float nVsArcher, float nVsCavalry)
+{
+	List<string> oUnitList = new List<string>();
+	oUnitList.Add(strUnitType);
+	return UtilsCT_ModifyUnitDPS(nPlayerID, oUnitList, nVsBuilding, nVsInfantry, nVsArcher, nVsCavalry, false);
+}
+
+//***********************************************************************
+public int UtilsCT_ModifyUnitHealth(int nPlayerID, string strUnitType, float nHitpoints, float nRegeneration)
+{
+	List<string> oUnitList = new List<string>();
+	oUnitList.Add(strUnitType);
+	return UtilsCT_ModifyUnitHealth(nPlayerID, oUnitList, nHitpoints, nRegeneration);
+}
+
+public int UtilsCT_ModifyUnitHealth(int nPlayerID, List<string> UnitList, float nHitpoints, float nRegeneration)
+{
+	int nID = CreateTrigger("UtilsCT_UNITHEALTH_" + m_CurrentCTTriggerIndex, true, true);
+
+		foreach (string u in UnitList) 
+		{
+			// Zero leaves the field untouched; negative values undo an earlier change.
+			if (nHitpoints != 0)
+			{
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.Hitpoints, nHitpoints);
+			}
+			if (nRegeneration != 0)
+			{
+				TriggerEffect_ModifyProtounit(nPlayerID, u, ModifyProtoUnitFields.Regeneration, nRegeneration);
+			}
+		}
+	m_CurrentCTTriggerIndex++;
+	return nID;
+}
+
+//***********************************************************************
 //Returns the Trigger ID of the resource trigger
 public int UtilsCT_GrantResources(int nPlayerID, float nGold, float nWood, float nFood, float nStone, float nDelay)
 {
@@ -353,6 +414,7 @@ public void UtilsCT_StartDayNightCycle(int nStartingTOD, float nHoldStart, float
 		}
 		
 		SetLightingSet(strStartingLightSet);
+		m_TODStarted = true;
 	}
 }
 

@@ -366,6 +366,128 @@ public void TriggerEffect_AttachEffect(int unitID, string filename)
 	SetTriggerEffectParam("Filename", filename);
 }
 
+//~Army Destroy
+
+public void TriggerEffect_ArmyDestroy(int armyPlayerID, int armyID) {AddTriggerEffect("Army Destroy");SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID);}
+
+//~Disable Trigger
+
+public void TriggerEffect_DisableTrigger(int triggerID) {AddTriggerEffect("Disable Trigger");SetTriggerEffectParamInt("EventID",triggerID);}
+
+//~Flash Units
+
+public void TriggerEffect_FlashUnits(int unitID, float duration)
+{
+	AddTriggerEffect("Flash Units");
+	SetTriggerEffectParamUnit("SrcObject", unitID);
+	SetTriggerEffectParamFloat("Duration", duration);
+}
+
+//~Popup Text
+
+public void TriggerEffect_PopupText(string strName, string strText, float x, float y)
+{
+	AddTriggerEffect("Popup Text");
+	SetTriggerEffectParam("Name", strName);
+	SetTriggerEffectParam("Text", strText);
+	SetTriggerEffectParamFloat("X", x);
+	SetTriggerEffectParamFloat("Y", y);
+}
+
+//~Reset All Blackmap
+
+public void TriggerEffect_ResetAllBlackmap() {AddTriggerEffect("Reset All Blackmap");}
+
+//~Show Protip
+
+public void TriggerEffect_ShowProtip(string strTipName) {AddTriggerEffect("Show Protip");SetTriggerEffectParam("TipName", strTipName);}
+
+/// <summary>
+/// Each TriggerCondition_ helper adds a condition to the current trigger and sets its parameters
+/// by name, as the effects above do.
+/// </summary>
+public void TriggerCondition_Timer(float seconds) {AddTriggerCondition("Timer");SetTriggerConditionParamFloat("Seconds", seconds);}
+
+public void TriggerCondition_QuestVarCheck(string strQuestVar, string strOp, int val)
+{
+	AddTriggerCondition("Quest Var Check");
+	SetTriggerConditionParam("QVName", strQuestVar);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Value", val);
+}
+
+public void TriggerCondition_PlayerLevel(int playerID, string strOp, int level)
+{
+	AddTriggerCondition("Player Level");
+	SetTriggerConditionParamInt("PlayerID", playerID);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Level", level);
+}
+
+public void TriggerCondition_PlayerPopulation(int playerID, string strOp, int count)
+{
+	AddTriggerCondition("Player Population");
+	SetTriggerConditionParamInt("PlayerID", playerID);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Count", count);
+}
+
+public void TriggerCondition_PlayerUnitCount(int playerID, string strUnit, string strOp, int count)
+{
+	AddTriggerCondition("Player Unit Count");
+	SetTriggerConditionParamInt("PlayerID", playerID);
+	SetTriggerConditionParam("ProtoUnit", strUnit);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Count", count);
+}
+
+public void TriggerCondition_PlayerIsBuilding(int playerID, string strBuilding, string strOp, int count)
+{
+	AddTriggerCondition("Player Is Building");
+	SetTriggerConditionParamInt("PlayerID", playerID);
+	SetTriggerConditionParam("ProtoUnit", strBuilding);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Count", count);
+}
+
+// Units of the player and type within distance of a unit.
+public void TriggerCondition_UnitsInArea(int unitID, int playerID, string strUnit, float distance, string strOp, int count)
+{
+	AddTriggerCondition("Units In Area");
+	SetTriggerConditionParamUnit("SrcObject", unitID);
+	SetTriggerConditionParamInt("PlayerID", playerID);
+	SetTriggerConditionParam("ProtoUnit", strUnit);
+	SetTriggerConditionParamFloat("Dist", distance);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Count", count);
+}
+
+// Units of the player within distance of a location.
+public void TriggerCondition_PlayerUnitsInArea(int playerID, string strPos, float distance, string strOp, int count)
+{
+	AddTriggerCondition("Player Units In Area");
+	SetTriggerConditionParamInt("PlayerID", playerID);
+	SetTriggerConditionParam("Location", strPos);
+	SetTriggerConditionParamFloat("Dist", distance);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamInt("Count", count);
+}
+
+public void TriggerCondition_IsAlive(int unitID) {AddTriggerCondition("Is Alive");SetTriggerConditionParamUnit("SrcObject", unitID);}
+
+public void TriggerCondition_IsDead(int unitID) {AddTriggerCondition("Is Dead");SetTriggerConditionParamUnit("SrcObject", unitID);}
+
+public void TriggerCondition_ArmyIsDead(int armyPlayerID, int armyID) {AddTriggerCondition("Army Is Dead");SetTriggerConditionParamArmy("SrcArmy", armyPlayerID, armyID);}
+
+public void TriggerCondition_ArmyDistanceToPoint(int armyPlayerID, int armyID, string strPos, string strOp, float distance)
+{
+	AddTriggerCondition("Army Distance To Point");
+	SetTriggerConditionParamArmy("SrcArmy", armyPlayerID, armyID);
+	SetTriggerConditionParam("DstPoint", strPos);
+	SetTriggerConditionParam("Op", strOp);
+	SetTriggerConditionParamFloat("Dist", distance);
+}
+
 /// <summary>
 /// Radius in meters used by placement and by the defend plan. Any size without its own case falls
 /// to Small: Tiny 9, Small 15, Large 19, Huge 24.
@@ -529,6 +651,11 @@ public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int vil
 public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams)
 {
 	UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, data, coop, teams, null, false);
+}
+
+public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc)
+{
+	UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, data, coop, teams, triggerFunc, false);
 }
 
 /// <summary>

@@ -61,6 +61,35 @@ private bool createSingleForest(List<Constraint> constraints, string name, float
     return forest.Build();
 }
 
+// desiredCount forests through createSingleForest, named name + index. With avoidWater each also
+// keeps avoidWaterDistance from water; with buildOasisConstraint, mInsideOasis keeps to the forest built.
+private void createForest(List<Constraint> constraints, string name, int desiredCount, float minFraction, float maxFraction, string forestTypeName, float density, float clumpiness, float brush, int minBlobs, int maxBlobs, float minBlobDistance, float maxBlobDistance, float coherence, int smoothDistance, float xLocFraction, float zLocFraction, bool avoidWater, float avoidWaterDistance, bool buildOasisConstraint)
+{
+    for(int i = 0; i < desiredCount; i++)
+    {
+        List<Constraint> forestConstraints = new List<Constraint>();
+        if(constraints != null)
+        {
+            forestConstraints.AddRange(constraints);
+        }
+        if(avoidWater)
+        {
+            forestConstraints.Add(new WaterDistanceConstraint(name + i + " avoid water", avoidWaterDistance));
+        }
+
+        if(createSingleForest(forestConstraints, name + i, minFraction, maxFraction, forestTypeName, density, clumpiness, brush, minBlobs, maxBlobs, minBlobDistance, maxBlobDistance, coherence, smoothDistance, xLocFraction, zLocFraction)
+            && buildOasisConstraint)
+        {
+            mInsideOasis = new AreaMaxDistanceConstraint(name + " Constraint", RandomMap.FindArea(name + i), 1f);
+        }
+    }
+}
+
+private void createForest(List<Constraint> constraints, string name, int desiredCount, float minFraction, float maxFraction, string forestTypeName, float density, float clumpiness, float brush, int minBlobs, int maxBlobs, float minBlobDistance, float maxBlobDistance, float coherence, int smoothDistance)
+{
+    createForest(constraints, name, desiredCount, minFraction, maxFraction, forestTypeName, density, clumpiness, brush, minBlobs, maxBlobs, minBlobDistance, maxBlobDistance, coherence, smoothDistance, -1f, -1f, false, 0f, false);
+}
+
 /*
 createPlayerForests():
 Parameters:
@@ -398,6 +427,12 @@ private void createWaterType(List<Constraint> constraints, string waterName, int
         }
         water.Build();
     }
+}
+
+private void createWaterType(List<Constraint> constraints, string waterName, int desiredWaterCount, float minFraction, float maxFraction, string waterTypeName, float height,
+                             int minBlobs, int maxBlobs, float minBlobDistance, float maxBlobDistance, float coherence, int smoothDistance)
+{
+    createWaterType(constraints, waterName, desiredWaterCount, minFraction, maxFraction, waterTypeName, height, minBlobs, maxBlobs, minBlobDistance, maxBlobDistance, coherence, smoothDistance, -1f, -1f);
 }
 
 /*
@@ -1030,6 +1065,12 @@ private void createStragglerTrees(List<Constraint> constraints, string areaName,
     straggler.PlaceAtLoc(0, xLocFraction, zLocFraction, desiredStragglerTreeCount);
 }
 
+// Over the whole map: up to half the map from its centre.
+private void createStragglerTrees(List<Constraint> constraints, string areaName, int desiredStragglerTreeCount)
+{
+    createStragglerTrees(constraints, areaName, desiredStragglerTreeCount, 0.0f, 0.5f, 0.5f, 0.5f);
+}
+
 private void createBerryTrees(List<Constraint> constraints, string areaName, int desiredBerryTreeCount, int treesPerCluster, float minDistance, float maxDistance,
                               float xLocFraction, float zLocFraction)
 {
@@ -1056,6 +1097,11 @@ private void createBerryTrees(List<Constraint> constraints, string areaName, int
             tries++;
         }
         while(desiredBerryTreeCount <= 2 && (placed == 0 && tries < 100));
+}
+
+private void createBerryTrees(List<Constraint> constraints, string areaName, int desiredBerryTreeCount, int treesPerCluster)
+{
+    createBerryTrees(constraints, areaName, desiredBerryTreeCount, treesPerCluster, 0.0f, 0.5f, 0.5f, 0.5f);
 }
 
 // I decided it was best to make these seperate as reasoning would make this programmatically more reasonable.

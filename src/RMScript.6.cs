@@ -1,4 +1,3 @@
-using RandomMap;
 using System.Collections.Generic;
 
 public partial class RMScript : RandomMap 

@@ -10,25 +10,7 @@ public partial class RMScript : RandomMap
     private int m_NextNuggetIndex;
     private bool areNuggetsLegendary;
     private bool m_TODStarted;
-    private static Dictionary<string, int> dTechList;
     private int m_TechStatusInactive;
-    private static string[] m_CivPrefixArray;
-    private static string[] m_CivNameArray;
-    private static Dictionary<string, int> m_COMMON_UNITS;
-    private static Dictionary<string, int>[] m_CUSTOM_UNITS;
-    private static List<FactoryTechInfo>[] m_MILITARY_FACTORIES;
-    private static List<UnitTechInfo>[] m_MILITARY_UNITS;
-    private static string[,] m_SKIRMISH_GUARD_UNITS;
-    private static string[] m_SKIRMISH_HIGH_RESOURCES_UNIT;
-    private static string[] m_CONVERTING_PRIEST_UNITS;
-    private static string[] m_CUSTOM_SURVIVAL_UNIT;
-    private static string[] m_CUSTOM_SIEGE_BUILDING;
-    private static string[] m_CUSTOM_SIEGE_UNIT;
-    private static List<Dictionary<string, int>> m_NODE_CAPTURE_UNITS;
-    private static string[] m_WALL_UNITS;
-    private static List<MiscTechInfo>[] m_MISC_TECH;
-    private static Dictionary<string, List<int>> dAdvisorList;
-    private static List<MilestoneTechInfo>[] m_MILESTONE_TECH;
     private bool _gtInitComplete;
     private bool _gtPreInitComplete;
     private int m_CurrentVillageID;
@@ -360,7 +342,6 @@ public partial class RMScript : RandomMap
     /// </summary>
     private void CreatePlayerAreas(Class playerAreaClass, int tiles, bool debug, bool ignoreAI)
     {
-        int playerArea2Count = 1;
         // The tile count is converted once and used as both the minimum and maximum size, so every
         // area has the same size.
         float playerArea2Frac = AreaTilesToFraction(tiles);
@@ -369,10 +350,8 @@ public partial class RMScript : RandomMap
             if ((ignoreAI == false || IsPlayerHuman(i) == true)
                 && IsPlayerSpectator(i) == false)
             {
-                // Area names are numbered consecutively from 1 over qualifying players only, not
-                // by player index.
-                string str = "Player" + playerArea2Count;
-                playerArea2Count++;
+                // Area names carry the player index, as the centre flag below and FindArea expect.
+                string str = "Player" + i;
                 Area playerArea2 = new Area(str);
                 playerArea2.SetAsPlayersArea(i);
                 playerArea2.SetSize(playerArea2Frac, playerArea2Frac);
