@@ -62,7 +62,8 @@ private bool createSingleForest(List<Constraint> constraints, string name, float
 }
 
 // desiredCount forests through createSingleForest, named name + index. With avoidWater each also
-// keeps avoidWaterDistance from water; with buildOasisConstraint, mInsideOasis keeps to the forest built.
+// keeps avoidWaterDistance from water; with buildOasisConstraint, mInsideOasis keeps to the
+// forest built.
 private void createForest(List<Constraint> constraints, string name, int desiredCount, float minFraction, float maxFraction, string forestTypeName, float density, float clumpiness, float brush, int minBlobs, int maxBlobs, float minBlobDistance, float maxBlobDistance, float coherence, int smoothDistance, float xLocFraction, float zLocFraction, bool avoidWater, float avoidWaterDistance, bool buildOasisConstraint)
 {
     for(int i = 0; i < desiredCount; i++)
