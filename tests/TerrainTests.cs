@@ -88,13 +88,17 @@ public class TerrainTests : MapTest
         Assert.Equal(new object[] { 0.3f, 0.7f, 0.3f, 0.7f }, new object[] { water.X, water.Z, forest.X, forest.Z });
         Assert.Equal(4f, forest.Constraints.OfType<WaterDistanceConstraint>().Single().Distance);
         Assert.Same(forest, ((AreaMaxDistanceConstraint)Field("mInsideOasis")).Area);
+    }
 
-        EngineHost.NewMap(1);
+    [Fact]
+    public void OasisConstraintStaysUnsetWhenItsForestFails()
+    {
+        PrepareTerrain();
         EngineHost.FailBuild = a => a.Name.Contains("Forest");
-        RMScript failed = new RMScript();
-        typeof(RMScript).GetMethod("createOasis", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-            .Invoke(failed, new object[] { null, "oasis", 0.02f, 0.01f, "PalmForest", "OasisWater", 0.3f, 0.7f });
-        Assert.Null(typeof(RMScript).GetField("mInsideOasis", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(failed));
+
+        Call("createOasis", None, "oasis", 0.02f, 0.01f, "PalmForest", "OasisWater", 0.3f, 0.7f);
+
+        Assert.Null(Field("mInsideOasis"));
     }
 
     [Fact]
