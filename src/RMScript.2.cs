@@ -480,7 +480,10 @@ public int UtilsCT_CreateRecruitBuildingAndTriggers(string name, int playerID, i
 		SetTriggerLoop(true);
 		TriggerCondition_Timer(1);
 		TriggerCondition_UnitsInArea(recruitID, playerID, heroUnitType, 9, "==", 1);
-		TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
+		if (max > 0)
+		{
+			TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
+		}
 		
 		TriggerEffect_FlashUnits(recruitID, 0.7f);
 	
@@ -499,8 +502,11 @@ public int UtilsCT_CreateRecruitBuildingAndTriggers(string name, int playerID, i
 		SetTriggerRunImmediately(true);
 		TriggerCondition_IsAlive(recruitID);
 		
-		TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
-		TriggerEffect_ArmyDeploy(playerID, armyArrowID, "Qst_ObjectiveMarkerHigh", strRecruitLoc, 1, "true");
+		if (max > 0)
+		{
+			TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
+		}
+		TriggerEffect_ArmyDeploy(playerID, armyArrowID, "Qst_ObjectiveMarkerHigh", locIndicator, 1, "true");
 		TriggerEffect_FireEvent(deactivateArrowID);
 		
 	SwitchToTrigger(deactivateArrowID);
@@ -514,7 +520,10 @@ public int UtilsCT_CreateRecruitBuildingAndTriggers(string name, int playerID, i
 		
 		TriggerCondition_IsDead(recruitID);
 		
-		TriggerCondition_PlayerUnitCount(playerID, unitType, ">=", max);
+		if (max > 0)
+		{
+			TriggerCondition_PlayerUnitCount(playerID, unitType, ">=", max);
+		}
 		
 		TriggerEffect_ArmyDestroy(playerID, armyArrowID);
 		TriggerEffect_FireEvent(activateArrowID);

@@ -807,7 +807,7 @@ public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int vil
 
 	AddUnitsToArmy(unitPlayerID, vPlyrUnitArmy, units.mID);
 
-	string str1 = GetTriggerLocationString(XFractionToMeters(xLoc), XFractionToMeters(zLoc));
+	string str1 = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
 	// The effect added next goes into whichever trigger is current, so the trigger must be
 	// switched to first.
 	SwitchToTrigger(CreateTrigger(identifier + " Army Defend"));		

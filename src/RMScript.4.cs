@@ -985,7 +985,7 @@ private void createPredators(List<Constraint> constraints, string areaName, int 
 
     // Each placement puts down maxNumberPerHerd predators, spaced 4 apart.
     predators.AddItem(predatorType, maxNumberPerHerd, 4.0f);
-    predators.SetMinDistance(minDistance);
+    predators.SetMinDistance(RandomMap.XFractionToMeters(minDistance));
     predators.SetMaxDistance(RandomMap.XFractionToMeters(maxDistance));
     if(constraints != null)
     {
@@ -1017,7 +1017,7 @@ private void createDangerousOrHerdables(List<Constraint> constraints, string are
 
     // The group size comes from skirmishSuggestedDangerousOrHerdableNum, not from a parameter.
     shepherd.AddItem(skirmishDangerousOrHerdableType, skirmishSuggestedDangerousOrHerdableNum, 4.0f);
-    shepherd.SetMinDistance(minDistance);
+    shepherd.SetMinDistance(RandomMap.XFractionToMeters(minDistance));
     shepherd.SetMaxDistance(RandomMap.XFractionToMeters(maxDistance));
     shepherd.AddToClass(mClassDangerousAndHerdable);
     if(constraints != null)

@@ -23,6 +23,9 @@ public class CivTests : MapTest
         List<string> melee = Script.UtilsCH_GetMilitaryByAttackType(2, RMScript.UnitAttackInfo.Melee);
         Assert.Contains("Eg_Sie_SiegeTower", melee);
         Assert.DoesNotContain("Eg_Arc_Slinger", melee);
+        // Capture values are keyed by the prefixed unit names of the military lists.
+        EngineHost.SetPlayer(3, "Celtic", false, false, 0.9f, 0.9f);
+        Assert.Equal(15, RMScript.m_NODE_CAPTURE_UNITS[2][Script.UtilsCH_GetCivUnitBuiltBy_INF01(3, 2, 2)]);
     }
 
     [Fact]

@@ -127,8 +127,8 @@ public class TerrainTests : MapTest
         Call("createMineCluster", None, "cluster", 1, 0.01f, 0.02f, 0.5f, 0.5f, 2, small);
         Call("createHuntables", None, 2, 3, 3);
         Assert.Equal(2, Call("createSkirmishHuntables", None, "hunt", 2, 2, 4, 0.1f, 0.5f, 0.5f));
-        Call("createPredators", None, "wolves", 2, 1, 2, 0f, 0.5f, 0.5f, 0.5f);
-        Call("createDangerousOrHerdables", None, "goats", 1, 0f, 0.5f, 0.5f, 0.5f);
+        Call("createPredators", None, "wolves", 2, 1, 2, 0.1f, 0.5f, 0.5f, 0.5f);
+        Call("createDangerousOrHerdables", None, "goats", 1, 0.1f, 0.5f, 0.5f, 0.5f);
         Call("createStragglerTrees", None, "stragglers", 2);
         Call("createBerryTrees", None, "berries", 2, 4);
         Call("createShoreFish", None, "shore", 2, 0f, 0.5f, 0.5f, 0.5f);
@@ -139,6 +139,8 @@ public class TerrainTests : MapTest
         Assert.Equal(new[] { 2, 2, 2, 3, 4, 4, 8, 3, 4 },
             new[] { "MineGold", "MineStone", "Skirmish_MineStoneSmall_1", "Skirmish_MineGoldSmall_1", "Wolf", "Goat", "BerryBush", "Resource_Fish", "GrassBladesGreek" }.Select(p => placed[p]));
         Assert.InRange(placed["Deer"], 2 * 3 + 2 * 2, 2 * 3 + 2 * 4);
+        // Animals take both distances as map fractions.
+        Assert.Equal(new[] { 40f, 40f }, new[] { "wolves", "goats" }.Select(n => EngineHost.ObjectDefs.Single(d => d.Name == n).MinDistance));
         Assert.Contains(EngineHost.ObjectDefs, d => d.Name.Contains("hunting area") && d.CreateHerd);
     }
 
