@@ -7,7 +7,7 @@ public partial class RMScript : RandomMap
    {
       // The status bar goes from 0.01 here to 1.0 when Main finishes.
       SetStatusText("", 0.01f);
-      SetMapSize(400, 400);
+      SetMapSize(mapSizeX, mapSizeZ);
 
       SetMapElevationParameters((ElevationType) 1, 0.01f, 7, 0.5f, 8.0f);
       GetTerrain("Greek Coast");
@@ -436,11 +436,11 @@ public partial class RMScript : RandomMap
           // no change for Shaushka
           float modifier = (GetCivID(GetPlayerCiv(humanPlayer)) == 3) ? 0.0f : 1.0f;
 
-          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetInfantryMilitaryUnits(humanPlayer), -1.0f * modifier);
-          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetArcheryMilitaryUnits(humanPlayer), -1.0f * modifier);
-          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetCavalryMilitaryUnits(humanPlayer), 0.0f * modifier);
-          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetSiegeMilitaryUnits(humanPlayer), 0.0f * modifier);
-          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetSpecialMilitaryUnits(humanPlayer), 0.0f * modifier);
+          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetInfantryMilitaryUnits(humanPlayer), infantryTrainingTimeReduction * modifier);
+          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetArcheryMilitaryUnits(humanPlayer), archeryTrainingTimeReduction * modifier);
+          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetCavalryMilitaryUnits(humanPlayer), cavalryTrainingTimeReduction * modifier);
+          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetSiegeMilitaryUnits(humanPlayer), siegeTrainingTimeReduction * modifier);
+          UtilsCT_ModifyUnitTrainTime(humanPlayer, UtilsCH_GetSpecialMilitaryUnits(humanPlayer), specialUnitTrainingTimeReduction * modifier);
       }
 
 
@@ -494,7 +494,7 @@ public partial class RMScript : RandomMap
       // Hills are placed before mForestAvoidWater is added, so hills only avoid starts, villages,
       // forest, paths and water.
       createHills(coreConstraints, "hills", numHills,
-        200, 300, 0.6f, 0.8f, 10, numHills,
+        200, 300, 0.6f, 0.8f, 10, 15,
         2, 4, 10.0f, 20.0f, 1.0f, 2.0f, 5.0f, 2
         );
 
@@ -502,7 +502,7 @@ public partial class RMScript : RandomMap
       // do not inherit it.
       coreConstraints.Add(mForestAvoidWater);
 
-      createWaterType(coreConstraints, "water", 4, AreaTilesToFraction(180), AreaTilesToFraction(360), waterType,
+      createWaterType(coreConstraints, "water", numLakes, AreaTilesToFraction(180), AreaTilesToFraction(360), waterType,
         3.0f, 2, 4, 5.0f, 10.0f, 0.35f, 10
         );
 
@@ -512,23 +512,23 @@ public partial class RMScript : RandomMap
       coreConstraints.Add(mForestVsForest);
 
       // Forest
-      createForest(coreConstraints, "forest", 25, AreaTilesToFraction(100), AreaTilesToFraction(120), forestType, 0.6f, 0.0f, 0.0f, 2, 4, 4.0f, 10.0f, 0.5f, 10);
+      createForest(coreConstraints, "forest", numForests, AreaTilesToFraction(100), AreaTilesToFraction(120), forestType, 0.6f, 0.0f, 0.0f, 2, 4, 4.0f, 10.0f, 0.5f, 10);
       coreConstraints.Remove(mForestVsForest);
 
       // Berries
-      createBerryTrees(coreConstraints, "berries", 6, 6);
+      createBerryTrees(coreConstraints, "berries", numBerryTrees, 6);
 
       // Gold
       coreConstraints.Add(mGoldVsGold);
 
       // mGoldVsGold stays in the list through the stone pass and is removed only after it. Stone
       // mines therefore also keep gold-to-gold spacing.
-      createGoldMine(coreConstraints, "gold", 10, 0.0f, 0.5f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
+      createGoldMine(coreConstraints, "gold", numGoldMines, 0.0f, 0.5f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
 
       // Stone
       coreConstraints.Add(mStoneVsStone);
 
-      createStoneMine(coreConstraints, "stone", 10, 0.0f, 0.5f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
+      createStoneMine(coreConstraints, "stone", numStoneMines, 0.0f, 0.5f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
 
       // Both mine constraints are removed so that stragglers are not held to mine spacing.
       coreConstraints.Remove(mStoneVsStone);
@@ -541,7 +541,7 @@ public partial class RMScript : RandomMap
       // already placed instead of only from forest.
       coreConstraints.Add(mAvoidAll);
 
-      createStragglerTrees(coreConstraints, "stragglers", 25);
+      createStragglerTrees(coreConstraints, "stragglers", numStragglerTrees);
 
       //
       // Reset blackmap first time scenario is viewed by player
@@ -581,9 +581,9 @@ public partial class RMScript : RandomMap
       TriggerCondition_QuestVarCheck(trigName + " Get Resources", "==", 1);
       // With a 10-second loop and 4 of each resource per pass, one village pays 24 wood, 24 food
       // and 24 gold per minute. All ten captured villages pay 240 of each per minute.
-      TriggerCondition_Timer(10.0f);
-      TriggerEffect_GrantResources(playerID, "wood", 4);
-      TriggerEffect_GrantResources(playerID, "food", 4);
-      TriggerEffect_GrantResources(playerID, "gold", 4);
+      TriggerCondition_Timer(capturedVillageTrickleInterval);
+      TriggerEffect_GrantResources(playerID, "wood", capturedVillageTrickleAmount);
+      TriggerEffect_GrantResources(playerID, "food", capturedVillageTrickleAmount);
+      TriggerEffect_GrantResources(playerID, "gold", capturedVillageTrickleAmount);
    }
 }
