@@ -58,11 +58,11 @@ public partial class RMScript : RandomMap
       //------------------
 
       // Disable all techs and tech upgrades
-      UtilsCH_DisableAllCivTech(1);   // human and alliance different tech caps
+      UtilsCH_DisableAllCivTech(HumanPlayerID);   // human and alliance different tech caps
 
       TechLevelSet tl = new TechLevelSet();
       // Civ 5 starts one age higher than the others, at age 4 instead of 3.
-      tl.PlayerAge = (UtilsCH_IsCivMatching(1, 5)) ? 4 : 3; // human starting age
+      tl.PlayerAge = (UtilsCH_IsCivMatching(HumanPlayerID, 5)) ? 4 : 3; // human starting age
       tl.INF_TechLevel = 4; // Maxed everything for player 1
       tl.ARC_TechLevel = 4;
       tl.CAV_TechLevel = 4;
@@ -72,7 +72,7 @@ public partial class RMScript : RandomMap
 
       // Tech caps were all disabled just above, so these upgrades set the levels each player
       // actually gets.
-      UtilsCH_UpgradeTech(1, tl, 0.0f);
+      UtilsCH_UpgradeTech(HumanPlayerID, tl, 0.0f);
 
       TechLevelSet tl2 = new TechLevelSet();
       tl2.PlayerAge = 3; // starting age for allies
@@ -84,20 +84,20 @@ public partial class RMScript : RandomMap
       // Allies keep armor at level 2 while every other line is at 4.
       tl2.ARM_TechLevel = 2;
 
-      UtilsCH_UpgradeTech(2, tl2, 0.0f);
+      UtilsCH_UpgradeTech(villageUnitPlayerID, tl2, 0.0f);
       SwitchToTrigger(CreateTrigger("AID_TENT"));
 
       SetTriggerRunImmediately(true);
 
-      TriggerEffect_SetTechStatus(1, 864, 1);    // Muisca Armory, Purchased
-      TriggerEffect_SetTechStatus(1, 1387, 2);  // Ornate Arrowsleeve, Researched
+      TriggerEffect_SetTechStatus(HumanPlayerID, 864, 1);    // Muisca Armory, Purchased
+      TriggerEffect_SetTechStatus(HumanPlayerID, 1387, 2);  // Ornate Arrowsleeve, Researched
 
       // Create the human player's starting units.
 
       Class classTempStartUnits = new Class("temp start units");
 
       // Place player's starting units
-      if (UtilsCH_IsCivMatching(1, 3))
+      if (UtilsCH_IsCivMatching(HumanPlayerID, 3))
       {
           // Shaushka
           infantryStartingUnitMinAgeHuman = 1;
@@ -105,7 +105,7 @@ public partial class RMScript : RandomMap
       }
       else
       {
-          if (UtilsCH_IsCivMatching(1, 5))
+          if (UtilsCH_IsCivMatching(HumanPlayerID, 5))
           {
               // Nahuatl
               infantryStartingUnitMinAgeHuman = 1;
@@ -122,22 +122,22 @@ public partial class RMScript : RandomMap
       ObjectDef offensiveUnits = new ObjectDef("Player Units");
       // Infantry ages come from the civ checks above. Civ 3 gets age 1 only, and civ 5 gets ages 1
       // to 2.
-      offensiveUnits.AddItem(UtilsCH_GetCivUnitBuiltBy_INF01(1, infantryStartingUnitMinAgeHuman, infantryStartingUnitMaxAgeHuman), infantryStartingUnitCountHuman, 6.0f);
-      offensiveUnits.AddItem(UtilsCH_GetCivUnitBuiltBy_ARC01(1, rangedStartingUnitMinAgeHuman, rangedStartingUnitMaxAgeHuman), rangedStartingUnitCountHuman, 6.0f);
+      offensiveUnits.AddItem(UtilsCH_GetCivUnitBuiltBy_INF01(HumanPlayerID, infantryStartingUnitMinAgeHuman, infantryStartingUnitMaxAgeHuman), infantryStartingUnitCountHuman, 6.0f);
+      offensiveUnits.AddItem(UtilsCH_GetCivUnitBuiltBy_ARC01(HumanPlayerID, rangedStartingUnitMinAgeHuman, rangedStartingUnitMaxAgeHuman), rangedStartingUnitCountHuman, 6.0f);
       offensiveUnits.AddItem(teamIDStr + "Hero01", 1, 8.0f);             // Hero
-      offensiveUnits.AddItem(UtilsCH_GetHouse(1), 2, 12.0f);            // 2 houses
+      offensiveUnits.AddItem(UtilsCH_GetHouse(HumanPlayerID), 2, 12.0f);            // 2 houses
       // The start units join this class so that hills, water, forest and mines can keep 25 meters
       // clear of them. This must happen before the constraints further down are built.
       offensiveUnits.AddToClass(classTempStartUnits);
 
       // source, x, z, playerId = playerToPlaceFor
-      offensiveUnits.PlaceAtLoc(1, humanPlayerStartLocX, humanPlayerStartLocZ, 1);
+      offensiveUnits.PlaceAtLoc(HumanPlayerID, humanPlayerStartLocX, humanPlayerStartLocZ, 1);
 
       // humanPlayers
       List<int> humanPlayers = new List<int>();
       // Only player 1 is human here. Villages, reveals and train-time changes all key off this
       // list.
-      humanPlayers.Add(1);
+      humanPlayers.Add(HumanPlayerID);
 
       // Village locs
       List<Vector<float>> chosenLocFractions = new List<Vector<float>>();
@@ -165,16 +165,16 @@ public partial class RMScript : RandomMap
       v1Data.GrantedGold = 200;
       v1Data.GrantedWood = 150;
       v1Data.FactoryCount= 1;
-      v1Data.FactoryName = UtilsCH_GetCivFactory_INF01(2);
+      v1Data.FactoryName = UtilsCH_GetCivFactory_INF01(villageUnitPlayerID);
       v1Data.HouseCount = 2;
       v1Data.Resources.Add(UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Berries);
-      v1Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(2, 2, 2), 4);
-      v1Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 3, 3), 3);
+      v1Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 2, 2), 4);
+      v1Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 3, 3), 3);
       v1Data.PlaceWatchtowers = true;
       // The pair 2, 3 matches the custom villages: defending units come from player 2's civ calls
       // and buildings from player 3's. The final handler makes this capture count toward the
       // quest.
-      UtilsCV_PlaceVillage(humanPlayers, 2, 3, locFractions[0].X, locFractions[0].Z, v1Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
+      UtilsCV_PlaceVillage(humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, locFractions[0].X, locFractions[0].Z, v1Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 2
       UtilsCV_VillageDataSet v2Data = new UtilsCV_VillageDataSet();
@@ -183,13 +183,13 @@ public partial class RMScript : RandomMap
       v2Data.GrantedGold = 200;
       v2Data.GrantedWood = 150;
       v2Data.FactoryCount = 1;
-      v2Data.FactoryName = UtilsCH_GetCivFactory_ARC01(2);
+      v2Data.FactoryName = UtilsCH_GetCivFactory_ARC01(villageUnitPlayerID);
       v2Data.HouseCount = 2;
       v2Data.Resources.Add(UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.GoldMine);
-      v2Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), 5);
-      v2Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 2), 4);
+      v2Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 5);
+      v2Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), 4);
       v2Data.PlaceWatchtowers = true;
-      UtilsCV_PlaceVillage(humanPlayers, 2, 3, locFractions[1].X, locFractions[1].Z, v2Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
+      UtilsCV_PlaceVillage(humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, locFractions[1].X, locFractions[1].Z, v2Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 3
       UtilsCV_VillageDataSet v3Data = new UtilsCV_VillageDataSet();
@@ -198,13 +198,13 @@ public partial class RMScript : RandomMap
       v3Data.GrantedWood = 175;
       v3Data.GrantedGold = 175;
       v3Data.FactoryCount = 1;
-      v3Data.FactoryName = UtilsCH_GetCivFactory_INF02(2);
+      v3Data.FactoryName = UtilsCH_GetCivFactory_INF02(villageUnitPlayerID);
       v3Data.HouseCount = 2;
       v3Data.Resources.Add(UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Trees);
-      v3Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 2), 4);
-      v3Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF02(2, 3, 3), 2);
+      v3Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), 4);
+      v3Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF02(villageUnitPlayerID, 3, 3), 2);
       v3Data.PlaceWatchtowers = true;
-      UtilsCV_PlaceVillage(humanPlayers, 2, 3, locFractions[2].X, locFractions[2].Z, v3Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
+      UtilsCV_PlaceVillage(humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, locFractions[2].X, locFractions[2].Z, v3Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 4
       UtilsCV_VillageDataSet v4Data = new UtilsCV_VillageDataSet();
@@ -213,13 +213,13 @@ public partial class RMScript : RandomMap
       v4Data.GrantedWood = 150;
       v4Data.GrantedGold = 200;
       v4Data.FactoryCount = 1;
-      v4Data.FactoryName = UtilsCH_GetCivFactory_CAV01(2);
+      v4Data.FactoryName = UtilsCH_GetCivFactory_CAV01(villageUnitPlayerID);
       v4Data.HouseCount = 2;
       v4Data.Resources.Add(UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Berries);
-      v4Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_CAV01(2, 2, 2), 4);
-      v4Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 2), 4);
+      v4Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_CAV01(villageUnitPlayerID, 2, 2), 4);
+      v4Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), 4);
       v4Data.PlaceWatchtowers = true;
-      UtilsCV_PlaceVillage(humanPlayers, 2, 3, locFractions[3].X, locFractions[3].Z, v4Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
+      UtilsCV_PlaceVillage(humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, locFractions[3].X, locFractions[3].Z, v4Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 5
       UtilsCV_VillageDataSet v5Data = new UtilsCV_VillageDataSet();
@@ -228,13 +228,13 @@ public partial class RMScript : RandomMap
       v5Data.GrantedWood = 50;
       v5Data.GrantedGold = 300;
       v5Data.FactoryCount = 1;
-      v5Data.FactoryName = UtilsCH_GetCivFactory_SPC03(2);
+      v5Data.FactoryName = UtilsCH_GetCivFactory_SPC03(villageUnitPlayerID);
       v5Data.HouseCount = 2;
       v5Data.Resources.Add(UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.GoldMine);
-      v5Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), 6);
-      v5Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_SPC01(2, 3, 3), 4);
+      v5Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 6);
+      v5Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_SPC01(villageUnitPlayerID, 3, 3), 4);
       v5Data.PlaceWatchtowers = true;
-      UtilsCV_PlaceVillage(humanPlayers, 2, 3, locFractions[4].X, locFractions[4].Z, v5Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
+      UtilsCV_PlaceVillage(humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, locFractions[4].X, locFractions[4].Z, v5Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Custom village 6
       UtilsCV_VillageDataSet v6Data = new UtilsCV_VillageDataSet();
@@ -247,32 +247,32 @@ public partial class RMScript : RandomMap
 
       // Object locations
       List<UtilsCV_ObjectLocationPair> v6Locs = new List<UtilsCV_ObjectLocationPair>();
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(3), 10.0f, -14.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(3), -15.0f, -15.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(3), -15.0f, 15.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(3), 15.0f, -15.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(3), 15.0f, 15.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -15.0f, 4.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -16.0f, 0.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -3.0f, -14.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_ARC01(3), -2.0f, 16.0f));
-      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_INF01(3), 16.0f, 2.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(villageBuildingPlayerID), 10.0f, -14.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(villageBuildingPlayerID), -15.0f, -15.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(villageBuildingPlayerID), -15.0f, 15.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(villageBuildingPlayerID), 15.0f, -15.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetWatchtower(villageBuildingPlayerID), 15.0f, 15.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -15.0f, 4.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -16.0f, 0.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -3.0f, -14.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_ARC01(villageBuildingPlayerID), -2.0f, 16.0f));
+      v6Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_INF01(villageBuildingPlayerID), 16.0f, 2.0f));
 
       // Object locations and units
       List<UtilsCV_ObjectLocationPair> v6ChildObjsAndLocs = new List<UtilsCV_ObjectLocationPair>();
       // Each entry gives a unit, a position, a count and a spread. Here 6 archers are placed at 0,
       // 0 with a spread of 8.
-      v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 2), 0.0f, 0.0f, 6, 8.0f));
-      v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), 0.0f, 0.0f, 6, 8.0f));
-      v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(2, 2, 2), 0.0f, 0.0f, 4, 8.0f));
+      v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), 0.0f, 0.0f, 6, 8.0f));
+      v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 0.0f, 0.0f, 6, 8.0f));
+      v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 2, 2), 0.0f, 0.0f, 4, 8.0f));
       int v6VillageObjectShapeGroup = -1;
       int v6VillageObjectGroup = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[5]), 2, v6ChildObjsAndLocs, 3, v6Locs, out v6VillageObjectShapeGroup, out v6VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[5]), villageUnitPlayerID, v6ChildObjsAndLocs, villageBuildingPlayerID, v6Locs, out v6VillageObjectShapeGroup, out v6VillageObjectGroup, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village6", humanPlayers, 2, 3, v6VillageObjectShapeGroup, v6VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village6", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v6VillageObjectShapeGroup, v6VillageObjectGroup,
          locFractions[5].X, locFractions[5].Z, v6Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 7
@@ -282,15 +282,15 @@ public partial class RMScript : RandomMap
       v7Data.GrantedWood = 400;
       v7Data.GrantedGold = 250;
       v7Data.FactoryCount = 1;
-      v7Data.FactoryName = UtilsCH_GetCivFactory_SIE01(2);
+      v7Data.FactoryName = UtilsCH_GetCivFactory_SIE01(villageUnitPlayerID);
       v7Data.HouseCount = 2;
       v7Data.Resources.Add(UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.StoneMine);
-      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), 5);
-      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(2, 2, 2), 5);
-      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_CAV01(2, 2, 2), 4);
-      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 3), 6);
+      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 5);
+      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 2, 2), 5);
+      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_CAV01(villageUnitPlayerID, 2, 2), 4);
+      v7Data.AddUnits(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 3), 6);
       v7Data.PlaceWatchtowers = true;
-      UtilsCV_PlaceVillage(humanPlayers, 2, 3, locFractions[6].X, locFractions[6].Z, v7Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
+      UtilsCV_PlaceVillage(humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, locFractions[6].X, locFractions[6].Z, v7Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Custom village 8
       UtilsCV_VillageDataSet v8Data = new UtilsCV_VillageDataSet();
@@ -301,30 +301,30 @@ public partial class RMScript : RandomMap
 
       // Object locations
       List<UtilsCV_ObjectLocationPair> v8Locs = new List<UtilsCV_ObjectLocationPair>();
-      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(3), 3.0f, 13.0f));
-      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -15.0f, -4.0f));
-      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), 3.0f, -14.0f));
-      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), 6.0f, -16.0f));
-      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_INF01(3), -5.0f, 16.0f));
-      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_CAV01(3), 18.0f, -2.0f));
+      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(villageBuildingPlayerID), 3.0f, 13.0f));
+      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -15.0f, -4.0f));
+      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), 3.0f, -14.0f));
+      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), 6.0f, -16.0f));
+      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_INF01(villageBuildingPlayerID), -5.0f, 16.0f));
+      v8Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_CAV01(villageBuildingPlayerID), 18.0f, -2.0f));
 
       // Object locations and units
       List<UtilsCV_ObjectLocationPair> v8ChildObjsAndLocs = new List<UtilsCV_ObjectLocationPair>();
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 3, 3), 0.0f, 0.0f, 6, 10.0f));
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF02(2, 3, 3), 0.0f, 0.0f, 10, 10.0f));
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_CAV01(2, 3, 3), 0.0f, 0.0f, 4, 10.0f));
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), -17.0f, -17.0f));
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), -17.0f, 17.0f));
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 17.0f, -17.0f));
-      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 17.0f, 17.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 3, 3), 0.0f, 0.0f, 6, 10.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF02(villageUnitPlayerID, 3, 3), 0.0f, 0.0f, 10, 10.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_CAV01(villageUnitPlayerID, 3, 3), 0.0f, 0.0f, 4, 10.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -17.0f, -17.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -17.0f, 17.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 17.0f, -17.0f));
+      v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 17.0f, 17.0f));
       int v8VillageObjectShapeGroup = -1;
       int v8VillageObjectGroup = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[7]), 2, v8ChildObjsAndLocs, 3, v8Locs, out v8VillageObjectShapeGroup, out v8VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[7]), villageUnitPlayerID, v8ChildObjsAndLocs, villageBuildingPlayerID, v8Locs, out v8VillageObjectShapeGroup, out v8VillageObjectGroup, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village8", humanPlayers, 2, 3, v8VillageObjectShapeGroup, v8VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village8", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v8VillageObjectShapeGroup, v8VillageObjectGroup,
          locFractions[7].X, locFractions[7].Z, v8Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 9
@@ -336,34 +336,34 @@ public partial class RMScript : RandomMap
 
       // Object locations
       List<UtilsCV_ObjectLocationPair> v9Locs = new List<UtilsCV_ObjectLocationPair>();
-      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(3), -18.0f, 8.0f));
-      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -17.0f, -4.0f));
-      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -19.0f, -8.0f));
-      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -19.0f, 0.0f));
-      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_INF01(3), 19.0f, 8.0f));
-      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_CAV01(3), 18.0f, -6.0f));
+      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(villageBuildingPlayerID), -18.0f, 8.0f));
+      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -17.0f, -4.0f));
+      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -19.0f, -8.0f));
+      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -19.0f, 0.0f));
+      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_INF01(villageBuildingPlayerID), 19.0f, 8.0f));
+      v9Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_CAV01(villageBuildingPlayerID), 18.0f, -6.0f));
 
       // Location, unit
       List<UtilsCV_ObjectLocationPair> v9ChildObjsAndLocs = new List<UtilsCV_ObjectLocationPair>();
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 3, 3), 0.0f, 14.0f, 5, 8.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(2, 2, 2), 0.0f, 14.0f, 8, 8.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), 0.0f, 14.0f, 4, 8.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 2), 0.0f, -14.0f, 5, 8.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF02(2, 3, 3), 0.0f, -14.0f, 8, 8.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), 0.0f, -14.0f, 4, 8.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), -19.0f, -19.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), -19.0f, 19.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 19.0f, -19.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 19.0f, 19.0f));
-      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 0.0f, 0.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 3, 3), 0.0f, 14.0f, 5, 8.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 2, 2), 0.0f, 14.0f, 8, 8.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 0.0f, 14.0f, 4, 8.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), 0.0f, -14.0f, 5, 8.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF02(villageUnitPlayerID, 3, 3), 0.0f, -14.0f, 8, 8.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 0.0f, -14.0f, 4, 8.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -19.0f, -19.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -19.0f, 19.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 19.0f, -19.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 19.0f, 19.0f));
+      v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 0.0f, 0.0f));
       int v9VillageObjectShapeGroup = -1;
       int v9VillageObjectGroup = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[8]), 2, v9ChildObjsAndLocs, 3, v9Locs, out v9VillageObjectShapeGroup, out v9VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[8]), villageUnitPlayerID, v9ChildObjsAndLocs, villageBuildingPlayerID, v9Locs, out v9VillageObjectShapeGroup, out v9VillageObjectGroup, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village9", humanPlayers, 2, 3, v9VillageObjectShapeGroup, v9VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village9", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v9VillageObjectShapeGroup, v9VillageObjectGroup,
          locFractions[8].X, locFractions[8].Z, v9Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
 
@@ -376,34 +376,34 @@ public partial class RMScript : RandomMap
 
       // Object locations
       List<UtilsCV_ObjectLocationPair> v10Locs = new List<UtilsCV_ObjectLocationPair>();
-      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(3), 7.0f, -18.0f));
-      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(3), -6.0f, -19.0f, 4, 5.0f));
-      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_ARC01(3), 8.0f, 19.0f));
-      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_CAV01(3), -6.0f, 18.0f));
+      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetStoreHouse(villageBuildingPlayerID), 7.0f, -18.0f));
+      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetHouse(villageBuildingPlayerID), -6.0f, -19.0f, 4, 5.0f));
+      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_ARC01(villageBuildingPlayerID), 8.0f, 19.0f));
+      v10Locs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_CAV01(villageBuildingPlayerID), -6.0f, 18.0f));
 
       // Location, unit
       List<UtilsCV_ObjectLocationPair> v10ChildObjsAndLocs = new List<UtilsCV_ObjectLocationPair>();
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 3, 3), 18.0f, 1.0f, 5, 6.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF02(2, 3, 3), 18.0f, 0.0f, 8, 6.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_CAV01(2, 4, 4), 18.0f, -2.0f, 4, 6.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(2, 2, 2), -18.0f, -3.0f, 5, 6.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(2, 1, 1), -18.0f, 1.0f, 8, 6.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_CAV01(2, 4, 4), -18.0f, 0.0f, 4, 6.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), -19.0f, -19.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), -19.0f, 19.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 19.0f, -19.0f));
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(3), 19.0f, 19.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 3, 3), 18.0f, 1.0f, 5, 6.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF02(villageUnitPlayerID, 3, 3), 18.0f, 0.0f, 8, 6.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_CAV01(villageUnitPlayerID, 4, 4), 18.0f, -2.0f, 4, 6.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), -18.0f, -3.0f, 5, 6.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), -18.0f, 1.0f, 8, 6.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_CAV01(villageUnitPlayerID, 4, 4), -18.0f, 0.0f, 4, 6.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -19.0f, -19.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -19.0f, 19.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 19.0f, -19.0f));
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 19.0f, 19.0f));
       // A fort sits at the centre of the tenth village, inside the four guard towers at plus or
       // minus 19.
-      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_FORT(3), 0.0f, 0.0f)); // center
+      v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_FORT(villageBuildingPlayerID), 0.0f, 0.0f)); // center
       int v10VillageObjectShapeGroup = -1;
       int v10VillageObjectGroup = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[9]), 2, v10ChildObjsAndLocs, 3, v10Locs, out v10VillageObjectShapeGroup, out v10VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[9]), villageUnitPlayerID, v10ChildObjsAndLocs, villageBuildingPlayerID, v10Locs, out v10VillageObjectShapeGroup, out v10VillageObjectGroup, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village0", humanPlayers, 2, 3, v10VillageObjectShapeGroup, v10VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village0", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v10VillageObjectShapeGroup, v10VillageObjectGroup,
          locFractions[9].X, locFractions[9].Z, v10Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       //
@@ -418,16 +418,16 @@ public partial class RMScript : RandomMap
       foreach (Vector<float> pair in chosenLocFractions)
       {
          locString_ = GetTriggerLocationString(XFractionToMeters(pair.X), ZFractionToMeters(pair.Z));
-         TriggerEffect_UnitCreate(1, "SpyglassRevealer", locString_);
+         TriggerEffect_UnitCreate(HumanPlayerID, "SpyglassRevealer", locString_);
       }
 
       // One more revealer goes over the human start, using the same fraction-to-meters conversion
       // as the village spots.
       locString_ = GetTriggerLocationString(XFractionToMeters(humanPlayerStartLocX), ZFractionToMeters(humanPlayerStartLocZ));
-      TriggerEffect_UnitCreate(1, "SpyglassRevealer", locString_);
+      TriggerEffect_UnitCreate(HumanPlayerID, "SpyglassRevealer", locString_);
 
       // Enlarge and extend the LOS of the reveal units.
-      TriggerEffect_ModifyProtounit(1, "SpyglassRevealer", ModifyProtoUnitFields.LOS, 10.0f);
+      TriggerEffect_ModifyProtounit(HumanPlayerID, "SpyglassRevealer", ModifyProtoUnitFields.LOS, 10.0f);
 
 
       // Train time changes for human players
