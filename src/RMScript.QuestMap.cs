@@ -411,20 +411,20 @@ public partial class RMScript : RandomMap
 
       CreateTrigger("asdaslf");
       SetTriggerRunImmediately(true);
-      string locString_;
+      string locString;
 
       // This loop walks the candidate list, not the shuffled one, so every spot in
       // chosenLocFractions gets a revealer for player 1. Adding a spot adds a revealer.
       foreach (Vector<float> pair in chosenLocFractions)
       {
-         locString_ = GetTriggerLocationString(XFractionToMeters(pair.X), ZFractionToMeters(pair.Z));
-         TriggerEffect_UnitCreate(HumanPlayerID, "SpyglassRevealer", locString_);
+         locString = GetTriggerLocationString(XFractionToMeters(pair.X), ZFractionToMeters(pair.Z));
+         TriggerEffect_UnitCreate(HumanPlayerID, "SpyglassRevealer", locString);
       }
 
       // One more revealer goes over the human start, using the same fraction-to-meters conversion
       // as the village spots.
-      locString_ = GetTriggerLocationString(XFractionToMeters(humanPlayerStartLocX), ZFractionToMeters(humanPlayerStartLocZ));
-      TriggerEffect_UnitCreate(HumanPlayerID, "SpyglassRevealer", locString_);
+      locString = GetTriggerLocationString(XFractionToMeters(humanPlayerStartLocX), ZFractionToMeters(humanPlayerStartLocZ));
+      TriggerEffect_UnitCreate(HumanPlayerID, "SpyglassRevealer", locString);
 
       // Enlarge and extend the LOS of the reveal units.
       TriggerEffect_ModifyProtounit(HumanPlayerID, "SpyglassRevealer", ModifyProtoUnitFields.LOS, 10.0f);

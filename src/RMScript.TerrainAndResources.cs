@@ -5,7 +5,7 @@ public partial class RMScript : RandomMap
 {
 
 /*
-createForest():
+createSingleForest():
 Parameters:
 List<Constraint> constraints - A way to specify specific constraints. You can pass in null if you want.
 string name - This is how the Forests are named. This is an "Independent String"
@@ -109,7 +109,7 @@ private void createPlayerForests(int settingMapResources, List<Constraint> addit
 
     // Created once and added to every player's list, so all these forests keep 24 from the player
     // class.
-    ClassDistanceConstraint textConstraint = new ClassDistanceConstraint("player forest avoid player", mClassPlayer, 24f);
+    ClassDistanceConstraint avoidPlayerConstraint = new ClassDistanceConstraint("player forest avoid player", mClassPlayer, 24f);
 
     // Index 0 is never visited; only indexes 1 to cNumberPlayers - 1 are considered.
     for(int i = 1; i < cNumberPlayers; i++)
@@ -121,7 +121,7 @@ private void createPlayerForests(int settingMapResources, List<Constraint> addit
 
             // Keeps this forest within 50 of the current player's area.
             constraints.Add(new AreaMaxDistanceConstraint("player forest max constraint" + i, playerArea, 50f));
-            constraints.Add(textConstraint);
+            constraints.Add(avoidPlayerConstraint);
             constraints.Add(mAvoidAll);
             constraints.Add(mAvoidForest);
             // If there are more additional constraints specified, use those

@@ -509,26 +509,26 @@ public int UtilsCV_GetVillageSize(UtilsCV_VillageSize size)
 }
 
 /// <summary>
-/// Builds the counts for one village. Size sets factories, houses, the two troop counts (i for the
-/// main unit, j for the support unit) and the resources granted. Type picks the factory and which
-/// units i and j apply to. Huge and any other size take the default branch, so they get Large
-/// counts (2 factories, 10 and 8 troops, 6 houses, 300 of each resource) but a 24 m radius from
-/// UtilsCV_GetVillageSize.
+/// Builds the counts for one village. Size sets factories, houses, the two troop counts
+/// (mainUnitCount for the main unit, supportUnitCount for the support unit) and the resources
+/// granted. Type picks the factory and which units they apply to. Huge and any other size take
+/// the default branch, so they get Large counts (2 factories, 10 and 8 troops, 6 houses, 300 of
+/// each resource) but a 24 m radius from UtilsCV_GetVillageSize.
 /// </summary>
 public UtilsCV_VillageDataSet UtilsCV_GetVillageDataSet(int playerID, UtilsCV_VillageType type, UtilsCV_VillageSize size)
 {
 	UtilsCV_VillageDataSet result = new UtilsCV_VillageDataSet();
 
 	// Default troop counts. Small sets the same values again.
-	int i = 6;
-	int j = 4;
+	int mainUnitCount = 6;
+	int supportUnitCount = 4;
 
 	switch (size)
 	{
 		case UtilsCV_VillageSize.Small:
 			result.FactoryCount = 1;
-			i = 6;
-			j = 4;
+			mainUnitCount = 6;
+			supportUnitCount = 4;
 
 			result.HouseCount = 4;
 
@@ -539,8 +539,8 @@ public UtilsCV_VillageDataSet UtilsCV_GetVillageDataSet(int playerID, UtilsCV_Vi
 		break;
 		case UtilsCV_VillageSize.Tiny:
 			result.FactoryCount = 0;
-			i = 4;
-			j = 2;
+			mainUnitCount = 4;
+			supportUnitCount = 2;
 
 			result.HouseCount = 1;
 
@@ -552,8 +552,8 @@ public UtilsCV_VillageDataSet UtilsCV_GetVillageDataSet(int playerID, UtilsCV_Vi
 		default:
 		case UtilsCV_VillageSize.Large:
 			result.FactoryCount = 2;
-			i = 10;
-			j = 8;
+			mainUnitCount = 10;
+			supportUnitCount = 8;
 
 			result.HouseCount = 6;
 
@@ -572,48 +572,48 @@ public UtilsCV_VillageDataSet UtilsCV_GetVillageDataSet(int playerID, UtilsCV_Vi
 		default:
 		case UtilsCV_VillageType.Infantry:
 			result.FactoryName = UtilsCH_GetCivFactory_INF01(playerID);
-			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 2, 2)] = i;
-			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = j;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 2, 2)] = mainUnitCount;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = supportUnitCount;
 		break;
 		case UtilsCV_VillageType.Ranged:
 			result.FactoryName = UtilsCH_GetCivFactory_ARC01(playerID);
-			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = i;
-			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 1, 1)] = j;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = mainUnitCount;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 1, 1)] = supportUnitCount;
 		break;
 		case UtilsCV_VillageType.Cavalry:
 			// Cavalry villages get two fewer mounted units than the base count: Tiny 2, Small 4,
 			// Large 8.
-			i -= 2;
+			mainUnitCount -= 2;
 			result.FactoryName = UtilsCH_GetCivFactory_CAV01(playerID);
 			
 			if (UtilsCH_IsCivMatching(playerID, 2))
 			{
-				result.Units[UtilsCH_GetCivUnitBuiltBy_CAV01(playerID, 3, 3)] = i;
+				result.Units[UtilsCH_GetCivUnitBuiltBy_CAV01(playerID, 3, 3)] = mainUnitCount;
 			}
 			else
 			{
-				result.Units[UtilsCH_GetCivUnitBuiltBy_CAV01(playerID, 2, 2)] = i;
+				result.Units[UtilsCH_GetCivUnitBuiltBy_CAV01(playerID, 2, 2)] = mainUnitCount;
 			}
 
-			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = j;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = supportUnitCount;
 		break;
 		case UtilsCV_VillageType.Siege:
 			result.FactoryName = UtilsCH_GetCivFactory_SIE01(playerID);
-			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 3, 3)] = i;
-			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = j;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 3, 3)] = mainUnitCount;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = supportUnitCount;
 		break;
 		case UtilsCV_VillageType.Econ:
 			// A null factory name makes UtilsCV_PlaceVillage skip the factory block. The village
 			// then holds only villagers, with 200 extra stone.
 			result.FactoryName = null;
-			result.Units[UtilsCH_GetVillager(playerID)] = i;
+			result.Units[UtilsCH_GetVillager(playerID)] = mainUnitCount;
 
 			result.GrantedStone += 200;
 		break;
 		case UtilsCV_VillageType.Priest:
 			result.FactoryName = UtilsCH_GetCivFactory_SPC01(playerID);
-			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 3, 3)] = i;
-			result.Units[UtilsCH_GetCivUnitBuiltBy_SPC01(playerID, 3, 3)] = j;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 3, 3)] = mainUnitCount;
+			result.Units[UtilsCH_GetCivUnitBuiltBy_SPC01(playerID, 3, 3)] = supportUnitCount;
 		break;
 	}
 
@@ -807,13 +807,13 @@ public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int vil
 
 	AddUnitsToArmy(unitPlayerID, vPlyrUnitArmy, units.mID);
 
-	string str1 = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
+	string location = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
 	// The effect added next goes into whichever trigger is current, so the trigger must be
 	// switched to first.
 	SwitchToTrigger(CreateTrigger(identifier + " Army Defend"));		
 	// Engage range is 1.5 times the radius and gather distance equals it. For Small that gives
 	// 22.5 m and 15 m, re-evaluated every 5.
-	TriggerEffect_AICreateDefendPlan(unitPlayerID, vPlyrUnitArmy, identifier + " Defend", str1, data.VillageSize * 1.5f, 5, data.VillageSize);
+	TriggerEffect_AICreateDefendPlan(unitPlayerID, vPlyrUnitArmy, identifier + " Defend", location, data.VillageSize * 1.5f, 5, data.VillageSize);
 
 	UtilsCV_CreateVillageTriggersFromArmyNames(identifier, conquerers, unitPlayerID, villagePlayerID, vPlyrUnitArmy, vPlyrVillageArmy, xLoc, zLoc, data, coop, teams, triggerFunc);
 

@@ -79,9 +79,9 @@ public partial class RMScript : RandomMap
         // leave the caller's points list intact.
         List<Vector<float>> toShuffle = new List<Vector<float>>();
 
-        int result = RandomMap.RandInt(0, 2);
+        int layout = RandomMap.RandInt(0, 2);
 
-        switch(result)
+        switch(layout)
         {
             // Each case uses every index 0-9 exactly once. When editing a layout, keep that
             // property, or points will be duplicated or dropped.

@@ -70,9 +70,9 @@ public void UtilsCV_CreateCustomVillage(UtilsCV_VillageSize size, Vector<float> 
 	UtilsCV_PlaceObjectLocationPairs(identifier + " unit ", unitPlayerID, unitArmyID, centerMeters, units);
 	UtilsCV_PlaceObjectLocationPairs(identifier + " building ", buildingPlayerID, buildingArmyID, centerMeters, buildings);
 
-	string str1 = GetTriggerLocationString(centerMeters.X, centerMeters.Z);
+	string location = GetTriggerLocationString(centerMeters.X, centerMeters.Z);
 	SwitchToTrigger(CreateTrigger(identifier + " Army Defend"));
-	TriggerEffect_AICreateDefendPlan(unitPlayerID, unitArmyID, identifier + " Defend", str1, radius * 1.5f, 5, radius);
+	TriggerEffect_AICreateDefendPlan(unitPlayerID, unitArmyID, identifier + " Defend", location, radius * 1.5f, 5, radius);
 
 	if (buildArea)
 	{

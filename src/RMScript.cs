@@ -344,35 +344,35 @@ public partial class RMScript : RandomMap
     {
         // The tile count is converted once and used as both the minimum and maximum size, so every
         // area has the same size.
-        float playerArea2Frac = AreaTilesToFraction(tiles);
+        float playerAreaFraction = AreaTilesToFraction(tiles);
         for (int i = 1; i < cNumberPlayers; i++)
         {
             if ((ignoreAI == false || IsPlayerHuman(i) == true)
                 && IsPlayerSpectator(i) == false)
             {
                 // Area names carry the player index, as the centre flag below and FindArea expect.
-                string str = "Player" + i;
-                Area playerArea2 = new Area(str);
-                playerArea2.SetAsPlayersArea(i);
-                playerArea2.SetSize(playerArea2Frac, playerArea2Frac);
-                playerArea2.AddToClass(playerAreaClass);
-                playerArea2.SetCoherence(1.0f);
+                string areaName = "Player" + i;
+                Area playerArea = new Area(areaName);
+                playerArea.SetAsPlayersArea(i);
+                playerArea.SetSize(playerAreaFraction, playerAreaFraction);
+                playerArea.AddToClass(playerAreaClass);
+                playerArea.SetCoherence(1.0f);
                 if (debug == true)
                 {
                     // Painting the area's terrain only makes it visible for debugging. It has no
                     // effect on placement.
-                    playerArea2.SetTerrainType("greek\\citytile01_df");
+                    playerArea.SetTerrainType("greek\\citytile01_df");
                 }
                 // Exactly one blob, with full coherence, keeps each start area a single solid
                 // region.
-                playerArea2.SetMinBlobs(1);
-                playerArea2.SetMaxBlobs(1);
-                playerArea2.SetToPlayerLoc(i);
+                playerArea.SetMinBlobs(1);
+                playerArea.SetMaxBlobs(1);
+                playerArea.SetToPlayerLoc(i);
                 // Failure warnings are suppressed, so an area that cannot be built gives no
                 // warning here.
-                playerArea2.SetWarnFailure(false);
-                playerArea2.SetQuest(true);
-                playerArea2.Build();
+                playerArea.SetWarnFailure(false);
+                playerArea.SetQuest(true);
+                playerArea.Build();
                 // Objects later placed into this player's area go to its centre, because
                 // PlaceExternalObjects reads this flag when the object is not forced to centre.
                 // The key uses the player index i.
