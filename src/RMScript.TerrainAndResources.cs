@@ -140,7 +140,7 @@ private void createPlayerForests(int settingMapResources, List<Constraint> addit
             // 0.8).
             float dTowardsX = locationXFraction - 0.5f;
             float dTowardsZ = locationZFraction - 0.5f;
-            float dTowards = (float)System.Math.Sqrt((double)(dTowardsX * dTowardsX + dTowardsZ * dTowardsZ));
+            float dTowards = (float)System.Math.Sqrt(dTowardsX * dTowardsX + dTowardsZ * dTowardsZ);
 
             // A player exactly at the centre has no outward direction, and dividing by zero would
             // give NaN. The fixed diagonal (-0.707, -0.707) has length about 1, so the offset
@@ -163,13 +163,13 @@ private void createPlayerForests(int settingMapResources, List<Constraint> addit
             do
             {
                 // Pick a random direction
-                float randomAngle = RandomMap.RandFloat(-float.Parse(System.Math.PI.ToString()) * 0.5f, float.Parse(System.Math.PI.ToString()) * 0.5f);
+                float randomAngle = RandomMap.RandFloat(-(float)System.Math.PI * 0.5f, (float)System.Math.PI * 0.5f);
                 // Rotates the outward unit vector by randomAngle. The angle stays within ±π/2, so
                 // the result never has a component pointing toward the map centre, and the forest
                 // is tried on the player's outer side. For example, a player at (0.8, 0.5) has
                 // direction (1, 0): angle 0 keeps (1, 0), and angle π/2 gives (0, 1).
-                float randomized_dStartX = (float)System.Math.Cos((double)randomAngle) * dTowardsX - (float)System.Math.Sin((double)randomAngle) * dTowardsZ;
-                float randomized_dStartZ = (float)System.Math.Sin((double)randomAngle) * dTowardsX + (float)System.Math.Cos((double)randomAngle) * dTowardsZ;
+                float randomized_dStartX = (float)System.Math.Cos(randomAngle) * dTowardsX - (float)System.Math.Sin(randomAngle) * dTowardsZ;
+                float randomized_dStartZ = (float)System.Math.Sin(randomAngle) * dTowardsX + (float)System.Math.Cos(randomAngle) * dTowardsZ;
 
                 // Set up coordinates xFraction and zFraction
                 float xFraction = Math.Min(1, Math.Max(0, locationXFraction + (randomized_dStartX * distanceFraction)));

@@ -201,12 +201,7 @@ public partial class RMScript : RandomMap
             {
                 continue;
             }
-            int sourceTeam = ExternObjGetTeam(i);
-            if (sourceTeam < 0)
-            {
-                continue;
-            }
-            int setTeam = sourceTeam;
+            int setTeam = ExternObjGetTeam(i);
             if (setTeam < 0)
             {
                 continue;
