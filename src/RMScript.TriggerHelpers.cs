@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 using EMGen;
 
 public partial class RMScript : RandomMap
@@ -597,8 +596,8 @@ public void UtilsCT_makePlayerLegendary(int playerID)
 		Info("UtilsCT_makePlayerLegendary: Invalid PlayerID!");
 		return;
 	}
-	List<string> meleeUnitList = UtilsCH_GetMilitaryByAttackType(playerID, RMScript.UnitAttackInfo.Melee);
-	List<string> rangedUnitList = UtilsCH_GetMilitaryByAttackType(playerID, RMScript.UnitAttackInfo.Ranged);
+	List<string> meleeUnitList = UtilsCH_GetMilitaryByAttackType(playerID, UnitAttackInfo.Melee);
+	List<string> rangedUnitList = UtilsCH_GetMilitaryByAttackType(playerID, UnitAttackInfo.Ranged);
 	UtilsCT_makePlayerLegendary(playerID, meleeUnitList, rangedUnitList);
 }
 
@@ -656,8 +655,8 @@ public void UtilsCT_makePlayerLegendary(int playerID, List<string> meleeUnitList
 	CreateTrigger("p" + playerID + "setWallsAndTowersToAge4", true, true);
 		for (int i=1; i<=4; i++)
 		{
-			TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, RMScript.MiscTechType.TechWAL, i), (int)TriggerEffectSetTechStatusOptions.RESEARCHED);
-			TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, RMScript.MiscTechType.TechTOW, i), (int)TriggerEffectSetTechStatusOptions.RESEARCHED);
+			TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, MiscTechType.TechWAL, i), (int)TriggerEffectSetTechStatusOptions.RESEARCHED);
+			TriggerEffect_SetTechStatus(playerID, UtilsCH_GetMiscTechByTypeAndAge(playerID, MiscTechType.TechTOW, i), (int)TriggerEffectSetTechStatusOptions.RESEARCHED);
 		}
 
 	UtilsCT_ModifyUnitHealth(playerID, UtilsCH_GetFortress(playerID), 15000, 0);
@@ -805,7 +804,7 @@ private int UtilsCT_spawnAndReliablyMove(int playerID, string uniqueArmyName, Di
 private string Core_GetCivPrefix(string strCompareCiv)
 {
 	// Just get the proper index
-	int nIdx = System.Array.LastIndexOf<string>(RMScript.m_CivNameArray, strCompareCiv);
+	int nIdx = System.Array.LastIndexOf(m_CivNameArray, strCompareCiv);
 	// Unknown civs fall back to the prefix at index 0.
 	if (nIdx < 0)
 	{
