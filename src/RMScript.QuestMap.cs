@@ -265,14 +265,14 @@ public partial class RMScript : RandomMap
       v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_ARC01(villageUnitPlayerID, 2, 2), 0.0f, 0.0f, 6, 8.0f));
       v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 1, 1), 0.0f, 0.0f, 6, 8.0f));
       v6ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivUnitBuiltBy_INF01(villageUnitPlayerID, 2, 2), 0.0f, 0.0f, 4, 8.0f));
-      int v6VillageObjectShapeGroup = -1;
-      int v6VillageObjectGroup = -1;
+      int v6UnitArmyID = -1;
+      int v6BuildingArmyID = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[5]), villageUnitPlayerID, v6ChildObjsAndLocs, villageBuildingPlayerID, v6Locs, out v6VillageObjectShapeGroup, out v6VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[5]), villageUnitPlayerID, v6ChildObjsAndLocs, villageBuildingPlayerID, v6Locs, out v6UnitArmyID, out v6BuildingArmyID, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village6", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v6VillageObjectShapeGroup, v6VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village6", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v6UnitArmyID, v6BuildingArmyID,
          locFractions[5].X, locFractions[5].Z, v6Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 7
@@ -317,14 +317,14 @@ public partial class RMScript : RandomMap
       v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), -17.0f, 17.0f));
       v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 17.0f, -17.0f));
       v8ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 17.0f, 17.0f));
-      int v8VillageObjectShapeGroup = -1;
-      int v8VillageObjectGroup = -1;
+      int v8UnitArmyID = -1;
+      int v8BuildingArmyID = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[7]), villageUnitPlayerID, v8ChildObjsAndLocs, villageBuildingPlayerID, v8Locs, out v8VillageObjectShapeGroup, out v8VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[7]), villageUnitPlayerID, v8ChildObjsAndLocs, villageBuildingPlayerID, v8Locs, out v8UnitArmyID, out v8BuildingArmyID, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village8", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v8VillageObjectShapeGroup, v8VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village8", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v8UnitArmyID, v8BuildingArmyID,
          locFractions[7].X, locFractions[7].Z, v8Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       // Village 9
@@ -356,14 +356,14 @@ public partial class RMScript : RandomMap
       v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 19.0f, -19.0f));
       v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 19.0f, 19.0f));
       v9ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetGuardtower(villageBuildingPlayerID), 0.0f, 0.0f));
-      int v9VillageObjectShapeGroup = -1;
-      int v9VillageObjectGroup = -1;
+      int v9UnitArmyID = -1;
+      int v9BuildingArmyID = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[8]), villageUnitPlayerID, v9ChildObjsAndLocs, villageBuildingPlayerID, v9Locs, out v9VillageObjectShapeGroup, out v9VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[8]), villageUnitPlayerID, v9ChildObjsAndLocs, villageBuildingPlayerID, v9Locs, out v9UnitArmyID, out v9BuildingArmyID, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village9", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v9VillageObjectShapeGroup, v9VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village9", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v9UnitArmyID, v9BuildingArmyID,
          locFractions[8].X, locFractions[8].Z, v9Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
 
@@ -396,14 +396,14 @@ public partial class RMScript : RandomMap
       // A fort sits at the centre of the tenth village, inside the four guard towers at plus or
       // minus 19.
       v10ChildObjsAndLocs.Add(new UtilsCV_ObjectLocationPair(UtilsCH_GetCivFactory_FORT(villageBuildingPlayerID), 0.0f, 0.0f)); // center
-      int v10VillageObjectShapeGroup = -1;
-      int v10VillageObjectGroup = -1;
+      int v10UnitArmyID = -1;
+      int v10BuildingArmyID = -1;
       
       // Custom village needs to be manually created and registered.
-      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[9]), villageUnitPlayerID, v10ChildObjsAndLocs, villageBuildingPlayerID, v10Locs, out v10VillageObjectShapeGroup, out v10VillageObjectGroup, true);
+      UtilsCV_CreateCustomVillage(UtilsCV_VillageSize.Large, VectorFractionToMeters(locFractions[9]), villageUnitPlayerID, v10ChildObjsAndLocs, villageBuildingPlayerID, v10Locs, out v10UnitArmyID, out v10BuildingArmyID, true);
 
       // Register
-      UtilsCV_CreateVillageTriggersFromArmyNames("Village0", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v10VillageObjectShapeGroup, v10VillageObjectGroup,
+      UtilsCV_CreateVillageTriggersFromArmyNames("Village0", humanPlayers, villageUnitPlayerID, villageBuildingPlayerID, v10UnitArmyID, v10BuildingArmyID,
          locFractions[9].X, locFractions[9].Z, v10Data, false, null, new AdditionalTriggerEffectsHandler(VillageCaptured));
 
       //
