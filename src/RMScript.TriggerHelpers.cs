@@ -343,33 +343,30 @@ public void UtilsCT_StartDayNightCycle(int nStartingTOD, float nHoldStart, float
 		
 		
 		float nLightingTransition = 19;
-		float nPause = nHoldStart;
-		float nNoonTime = nHoldDay;
-		float nNightTime = nHoldNight;
 
 		// Alternate day/night
 		SwitchToTrigger(nMorningID);
 		SetTriggerActive(false);
-		TriggerCondition_Timer(nNoonTime);
+		TriggerCondition_Timer(nHoldDay);
 		TriggerEffect_SetLighting(strNoon, nLightingTransition);
 		TriggerEffect_FireEvent(nNoonID);
 
 		SwitchToTrigger(nNoonID);
 		SetTriggerActive(false);
-		TriggerCondition_Timer(nNoonTime);
+		TriggerCondition_Timer(nHoldDay);
 		TriggerEffect_SetLighting(strAfternoon, nLightingTransition);
 		TriggerEffect_FireEvent(nAfternoonID);
 
 
 		SwitchToTrigger(nAfternoonID);
 		SetTriggerActive(false);
-		TriggerCondition_Timer(nNoonTime);
+		TriggerCondition_Timer(nHoldDay);
 		TriggerEffect_SetLighting(strEvening, nLightingTransition);
 		TriggerEffect_FireEvent(nEveningID);
 
 		SwitchToTrigger(nEveningID);
 		SetTriggerActive(false);
-		TriggerCondition_Timer(nNightTime);
+		TriggerCondition_Timer(nHoldNight);
 		TriggerEffect_SetLighting(strMorning, nLightingTransition);
 		TriggerEffect_FireEvent(nMorningID);
 
@@ -377,12 +374,12 @@ public void UtilsCT_StartDayNightCycle(int nStartingTOD, float nHoldStart, float
 		string strStartingLightSet = "INVALID";
 		SwitchToTrigger(nTODID);
 		SetTriggerActive(true);
-		if ( nPause > 0 )
+		if ( nHoldStart > 0 )
 		{
-			TriggerCondition_Timer(nPause);
+			TriggerCondition_Timer(nHoldStart);
 		}
 		
-		// The chosen phase's lighting is shown at once; after nPause the start trigger moves to
+		// The chosen phase's lighting is shown at once; after nHoldStart the start trigger moves to
 		// the next phase and hands off to that phase's trigger. For example, 1 shows Morning,
 		// switches to Noon after 120, and Noon then holds 230 before Afternoon.
 		switch (nStartingTOD)
