@@ -370,8 +370,8 @@ public partial class RMScript : RandomMap
                 playerArea.Build();
                 // Objects later placed into this player's area go to its centre, because
                 // PlaceExternalObjects reads this flag when the object is not forced to centre.
-                // The key uses the player index i.
-                SetQuestTargetPlaceAtCenter("Player" + i, true);
+                // The key is the area's own name.
+                SetQuestTargetPlaceAtCenter(areaName, true);
             }
         }
     }
